@@ -7,7 +7,7 @@ namespace Valvidor.Notificaciones.UsesCases;
 /// <summary>
 /// Use case that sends an outgoing WhatsApp message chosen by message type and sender.
 /// </summary>
-public class EnviarMensajeDeSalidaUseCase : IEnviarMensajeDeSalidaWhatssap
+public class EnviarMensajeDeSalidaUseCase : IEnviarMensajeDeSalidaWhatssap, IEnviarMensajeDeSalidaWhatsapp
 {
     private readonly IServicioWhatssap _servicioWhatssap;
 

@@ -6,7 +6,7 @@ namespace Valvidor.Notificaciones.UsesCases;
 /// <summary>
 /// Use case that sends an interactive WhatsApp address message to one recipient.
 /// </summary>
-public class EnviarMensajeIteractivoDireccionUseCase : IEnviarMensajeIteractivoDireccionWhatssap
+public class EnviarMensajeIteractivoDireccionUseCase : IEnviarMensajeIteractivoDireccionWhatssap, IEnviarMensajeIteractivoDireccionWhatsapp
 {
     private readonly IServicioWhatssap _servicioWhatssap;
 

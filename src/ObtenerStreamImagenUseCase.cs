@@ -6,7 +6,7 @@ namespace Valvidor.Notificaciones.UsesCases;
 /// <summary>
 /// Use case that fetches an image from a URL as a stream for WhatsApp use.
 /// </summary>
-public class ObtenerStreamImagenUseCase : IObtenerStreamImagenWhatssap
+public class ObtenerStreamImagenUseCase : IObtenerStreamImagenWhatssap, IObtenerStreamImagenWhatsapp
 {
     private readonly IServicioWhatssap _servicioWhatssap;
 

@@ -1,4 +1,3 @@
-using Valvidor.Comun.Extensiones;
 using Valvidor.Notificaciones.Domain;
 using Valvidor.Notificaciones.Domain.Configuracion;
 using Valvidor.Notificaciones.UsesCases.Repositorio;

@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Valvidor.Notificaciones.UsesCases.Contratos;
+using Valvidor.Notificaciones.UsesCases.Servicios;
 
 namespace Valvidor.Notificaciones.UsesCases;
 
@@ -16,6 +17,7 @@ public static class ServiceCollectionExtensions
     {
         services.AddScoped<IObtenerCertificadoFirmaDocumentoBase64, ObtenerCertificadoFirmaDocumentoBase64UseCase>();
         services.AddScoped<IObtenerStreamImagenWhatssap, ObtenerStreamImagenUseCase>();
+        services.AddScoped<IObtenerStreamImagenWhatsapp, ObtenerStreamImagenUseCase>();
         services.AddScoped<IConsultaProcesosContrato, ConsultaProcesosContratoUseCase>();
         services.AddScoped<IEnviarCodigoEmail, EnviarCodigoEmailUseCase>();
         services.AddScoped<IEnviarCodigoSMS, EnviarCodigoSMSUseCase>();
@@ -24,7 +26,9 @@ public static class ServiceCollectionExtensions
         services.AddScoped<IEnviarContrato, EnviarContratoUseCase>();
         services.AddScoped<IEnviarEmail, EnviarEmailUseCase>();
         services.AddScoped<IEnviarMensajeDeSalidaWhatssap, EnviarMensajeDeSalidaUseCase>();
+        services.AddScoped<IEnviarMensajeDeSalidaWhatsapp, EnviarMensajeDeSalidaUseCase>();
         services.AddScoped<IEnviarMensajeIteractivoDireccionWhatssap, EnviarMensajeIteractivoDireccionUseCase>();
+        services.AddScoped<IEnviarMensajeIteractivoDireccionWhatsapp, EnviarMensajeIteractivoDireccionUseCase>();
         services.AddScoped<IFirmarDocumento, FirmarDocumentoUseCase>();
         services.AddScoped<IReEnviarOTPSMS, ReEnviarOTPSMSUseCase>();
         services.AddScoped<IReEnviarOTPVoz, ReEnviarOTPVozUseCase>();
@@ -34,5 +38,6 @@ public static class ServiceCollectionExtensions
         services.AddScoped<IVerificarOTPSMS, VerificarOTPSMSUseCase>();
         services.AddScoped<IVerificarOTPVoz,VerificarOTPVozUseCase>();
         services.AddScoped<INotificarActualizacionProspecto, NotificarActualizacionProspectoUseCase>();
+        services.AddScoped<IObtenerTemplateConfiguracion, ObtenerTemplateConfiguracionUsesCase>();
     }
 }
