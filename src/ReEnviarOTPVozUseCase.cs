@@ -9,16 +9,16 @@ namespace Valvidor.Notificaciones.UsesCases;
 /// </summary>
 public class ReEnviarOTPVozUseCase : IReEnviarOTPVoz
 {
-    private readonly IServicioLlamada _servicioLllamada;
+    private readonly IServicioLlamada _servicioLlamada;
 
     public ReEnviarOTPVozUseCase(IServicioLlamada servicioLlamada)
     {
-        _servicioLllamada = servicioLlamada;
+        _servicioLlamada = servicioLlamada;
     }
     
     public async Task<bool> ExecuteAsync(string tokenId, string nombre)
     {
-        var result = await _servicioLllamada.ReEnviarOTPVoz(tokenId, nombre);
+        var result = await _servicioLlamada.ReEnviarOTPVoz(tokenId, nombre);
 
         return result;
     }
