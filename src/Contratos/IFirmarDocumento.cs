@@ -5,5 +5,5 @@ namespace Valvidor.Notificaciones.UsesCases.Contratos;
 /// </summary>
 public interface IFirmarDocumento
 {
-    Task<(string idTransaccion, string idDocumento, string? certificadoBase64)> ExecuteAsync(Guid personaId, string nombrePersona, string apellidoPersona, string identiricacionPersona, string pdfBase64);
+    Task<(string idTransaccion, string idDocumento, string? certificadoBase64)> ExecuteAsync(Guid personaId, string nombrePersona, string apellidoPersona, string identificacionPersona, string pdfBase64);
 }
