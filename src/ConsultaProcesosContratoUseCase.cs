@@ -20,7 +20,6 @@ public class ConsultaProcesosContratoUseCase : IConsultaProcesosContrato
     {
         // The tuple is passed through unchanged, so its element names come from this method's
         // signature.
-        var contrato = await _servicioContratoVenta.ConsultaProcesos(idProcesamientoMasivo);
-        return contrato;
+        return await _servicioContratoVenta.ConsultaProcesos(idProcesamientoMasivo);
     }
 }

@@ -19,7 +19,6 @@ public class EnviarCodigoSMSUseCase : IEnviarCodigoSMS
     public async Task<string> ExecuteAsync(string numeroCelular)
     {
         // The string is returned as is, so callers see null or empty results directly.
-        var result = await _servicioSMS.EnviarCodigoSMS(numeroCelular);
-        return result;
+        return await _servicioSMS.EnviarCodigoSMS(numeroCelular);
     }
 }

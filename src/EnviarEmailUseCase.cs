@@ -21,9 +21,7 @@ public class EnviarEmailUseCase : IEnviarEmail
     /// </summary>
     public async Task<bool> ExecuteAsync(string recipiente, string asunto, string texto, NamedStream? adjunto = null, bool isHtml = false)
     {
-        var isOk = await _emailService.EnviarEmail(recipiente, asunto, texto, adjunto, isHtml);
-
-        return isOk;
+        return await _emailService.EnviarEmail(recipiente, asunto, texto, adjunto, isHtml);
     }
     
     /// <summary>
@@ -31,8 +29,6 @@ public class EnviarEmailUseCase : IEnviarEmail
     /// </summary>
     public async Task<bool> ExecuteAsync(string recipiente, string asunto, string texto, IEnumerable<NamedStream> adjuntos, bool isHtml = false)
     {
-        var isOk = await _emailService.EnviarEmail(recipiente, asunto, texto, adjuntos, isHtml);
-
-        return isOk;
+        return await _emailService.EnviarEmail(recipiente, asunto, texto, adjuntos, isHtml);
     }
 }

@@ -20,8 +20,6 @@ public class EnviarMensajeDeSalidaUseCase : IEnviarMensajeDeSalidaWhatssap, IEnv
     {
         // The parameter list is handed on as given; its count and order must suit the chosen
         // message type.
-        var resultado = await _servicioWhatssap.EnviarMensajeDeSalida(recipient, parametros, mensajeDeSalida, sender);
-
-        return resultado;
+        return await _servicioWhatssap.EnviarMensajeDeSalida(recipient, parametros, mensajeDeSalida, sender);
     }
 }

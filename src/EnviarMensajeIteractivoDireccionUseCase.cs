@@ -19,8 +19,6 @@ public class EnviarMensajeIteractivoDireccionUseCase : IEnviarMensajeIteractivoD
     {
         // The parameter list is passed through untouched; no checks on count or content happen
         // here.
-        var resultado = await _servicioWhatssap.EnviarMensajeIteractivoDireccion(recipient, parametros);
-
-        return resultado;
+        return await _servicioWhatssap.EnviarMensajeIteractivoDireccion(recipient, parametros);
     }
 }

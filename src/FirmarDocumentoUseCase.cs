@@ -20,8 +20,6 @@ public class FirmarDocumentoUseCase : IFirmarDocumento
     {
         // The service returns an unnamed, non-nullable tuple; here it is read as named, with a
         // nullable certificate.
-        var resultado = await _servicioFirmaDocumento.FirmarDocumento(personaId, nombrePersona, apellidoPersona, personaIdentificacion, pdfBase64);
-
-        return resultado;
+        return await _servicioFirmaDocumento.FirmarDocumento(personaId, nombrePersona, apellidoPersona, personaIdentificacion, pdfBase64);
     }
 }

@@ -18,8 +18,6 @@ public class NotificarActualizacionProspectoUseCase : INotificarActualizacionPro
     public async Task<bool> ExecuteAsync(string sesionId)
     {
         // Only the service's flag is returned; nothing else from that call reaches the caller.
-        var resultado = await _servicioWhatssap.NotificarActualizacionProspecto(sesionId);
-
-        return resultado; 
+        return await _servicioWhatssap.NotificarActualizacionProspecto(sesionId);
     }
 }

@@ -19,8 +19,6 @@ public class ObtenerCertificadoFirmaDocumentoBase64UseCase : IObtenerCertificado
     {
         // Needs both identifiers returned by the signing step; the certificate string is returned
         // without decoding.
-        var resultado = await _servicioFirmaDocumento.ObtenerCertificadoFirmaDocumentoBase64(idTransaccion, idDocumento);
-
-        return resultado;
+        return await _servicioFirmaDocumento.ObtenerCertificadoFirmaDocumentoBase64(idTransaccion, idDocumento);
     }
 }

@@ -18,8 +18,6 @@ public class ObtenerStreamImagenUseCase : IObtenerStreamImagenWhatssap, IObtener
     public async Task<Stream> ExecuteAsync(string url)
     {
         // The stream is handed back open; disposing it is left to the caller.
-        var resultado = await _servicioWhatssap.ObtenerStreamImagen(url);
-
-        return resultado; 
+        return await _servicioWhatssap.ObtenerStreamImagen(url);
     }
 }

@@ -17,7 +17,6 @@ public class ReEnviarOTPSMSUseCase : IReEnviarOTPSMS
 
     public async Task<bool> ExecuteAsync(string tokenId)
     {
-        var result = await _servicioSMS.ReEnviarOTPSMS(tokenId);
-        return result;
+        return await _servicioSMS.ReEnviarOTPSMS(tokenId);
     }
 }

@@ -18,8 +18,6 @@ public class ReEnviarOTPVozUseCase : IReEnviarOTPVoz
     
     public async Task<bool> ExecuteAsync(string tokenId, string nombre)
     {
-        var result = await _servicioLlamada.ReEnviarOTPVoz(tokenId, nombre);
-
-        return result;
+        return await _servicioLlamada.ReEnviarOTPVoz(tokenId, nombre);
     }
 }

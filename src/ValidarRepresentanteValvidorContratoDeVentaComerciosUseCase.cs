@@ -19,8 +19,6 @@ public class ValidarRepresentanteValvidorContratoDeVentaComerciosUseCase : IVali
     public async Task<bool> ExecuteAsync(string identificacion, string email)
     {
         // The service's flag is returned as is; no extra check happens here.
-        var resultado = await _servicioContratoVenta.ValidarRepresentanteValvidorContratoDeVentaComercios(identificacion, email);
-
-        return resultado;
+        return await _servicioContratoVenta.ValidarRepresentanteValvidorContratoDeVentaComercios(identificacion, email);
     }
 }

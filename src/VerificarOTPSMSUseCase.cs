@@ -17,8 +17,6 @@ public class VerificarOTPSMSUseCase : IVerificarOTPSMS
     
     public async Task<bool> ExecuteAsync(string tokenId, string token)
     {
-        var result = await _servicioSMS.VerificarOTPSMS(tokenId, token);
-
-        return result;
+        return await _servicioSMS.VerificarOTPSMS(tokenId, token);
     }
 }

@@ -19,8 +19,6 @@ public class VerificarOTPVozUseCase : IVerificarOTPVoz
     {
         // The task is returned without awaiting, so any exception surfaces only when the caller
         // awaits it.
-        var result = _servicioLlamada.VerificarOTPVoz(tokenId, token);
-
-        return result;
+        return _servicioLlamada.VerificarOTPVoz(tokenId, token);
     }
 }
