@@ -37,23 +37,23 @@ public class ObtenerTemplateConfiguracionUsesCase : IObtenerTemplateConfiguracio
             _cacheService.RemoveMemoryValue(_aplicacionKey);
         }
 
-        var bo = _cacheService.GetMemoryValue<TemplateConfiguracion>(_aplicacionKey);
+        var templateConfiguracion = _cacheService.GetMemoryValue<TemplateConfiguracion>(_aplicacionKey);
 
-        if (bo != null)
+        if (templateConfiguracion != null)
         {
-            return bo;
+            return templateConfiguracion;
         }
 
-        bo = await _templateConfiguracionRepository.GetAsync(_aplicacionId);
+        templateConfiguracion = await _templateConfiguracionRepository.GetAsync(_aplicacionId);
 
-        if (bo == null)
+        if (templateConfiguracion == null)
         {
             // Nothing is cached on this path, so every later call retries the store.
             throw new ArgumentException("Error Configuración no encontrada");
         }
 
-        _cacheService.SetMemoryValue(_aplicacionKey, bo);
+        _cacheService.SetMemoryValue(_aplicacionKey, templateConfiguracion);
 
-        return bo;
+        return templateConfiguracion;
     }
 }
